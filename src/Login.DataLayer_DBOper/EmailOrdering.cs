@@ -7,7 +7,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
     /// <summary>
     /// Email图片订货的收件人信息
     /// </summary>
-    public class EmailOrdering
+    public partial class EmailOrdering
     {
         /// <summary>
         /// 根据ID删除Email图片订货的收件人信息

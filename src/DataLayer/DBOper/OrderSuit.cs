@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Selnotec.PMethod.Sql;
 using Selnotec.SqlProc;
+using Parameter = Selnotec.SqlProc.Parameter;
 
 
 namespace Selnotec.login.DatasInfo.DataLayer.DBOper

@@ -6,7 +6,7 @@ using Selnotec.SqlProc;
 
 namespace Selnotec.login.DatasInfo.DataLayer.DBOper
 {
-	public class EmailOrdering
+	public partial class EmailOrdering
 	{
 
         #region 分页查询

@@ -1,5 +1,6 @@
 using Selnotec.PMethod.Sql;
 using Selnotec.SqlProc;
+using Parameter = Selnotec.SqlProc.Parameter;
 using Selnotec.login.DatasInfo.DataLayer.DataClasses;
 using System;
 using System.Data;

@@ -1,0 +1,40 @@
+// Stand-in for the maker's library Selnotec.PMethod (StringOper, Users), written from Proc.UserCenter's calls.
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
+
+namespace Selnotec.PMethod
+{
+    /// <summary>
+    /// 字符串操作
+    /// </summary>
+    public class StringOper
+    {
+        /// <summary>
+        /// 使输入的文字不能跳出 SQL 字符串
+        /// </summary>
+        /// <param name="str">输入的文字</param>
+        /// <param name="isRemove">true 去掉引号、注释和语句分隔; false 只把单引号写成两个</param>
+        public static string SqlSafeString(string str, bool isRemove)
+        {
+            if (str == null) { return ""; }
+            return isRemove ? Regex.Replace(str, @"'|;|--|/\*|\*/", "") : str.Replace("'", "''");
+        }
+    }
+
+    /// <summary>
+    /// 用户
+    /// </summary>
+    public class Users
+    {
+        /// <summary>
+        /// 用户请求的 IP 地址; 这里没有网页请求, 给出本机的 IP 地址
+        /// </summary>
+        public static string getUserHostAddress()
+        {
+            IPAddress ip = Dns.GetHostAddresses(Dns.GetHostName()).FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
+            return (ip ?? IPAddress.Loopback).ToString();
+        }
+    }
+}
