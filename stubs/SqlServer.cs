@@ -120,9 +120,11 @@ namespace Selnotec.PMethod.Sql
         {
             SqliteCommand command = conn.CreateCommand();
             command.CommandText = sql;
+            // a Guid goes in as its text, a date and time as text to the millisecond like SQL Server's datetime
             foreach (SqlParameter p in cmd.Parameters)
             {
-                command.Parameters.AddWithValue(p.ParameterName, p.Value == null ? DBNull.Value : p.Value is Guid ? p.Value.ToString() : p.Value);
+                object value = p.Value ?? DBNull.Value;
+                command.Parameters.AddWithValue(p.ParameterName, value is Guid ? value.ToString() : value is DateTime d ? d.ToString("yyyy-MM-dd HH:mm:ss.fff") : value);
             }
             return command;
         }

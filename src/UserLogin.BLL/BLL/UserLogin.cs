@@ -73,7 +73,7 @@ namespace Selnotec.login.DatasInfo.BusinessLayer.BLL
         /// <returns></returns>
         public static int Delete(string sqlWhere)
         {
-            return 0;
+            return Selnotec.login.DatasInfo.DataLayer.DBOper.UserLogin.Delete(sqlWhere);
         }
         #endregion
 
@@ -88,7 +88,7 @@ namespace Selnotec.login.DatasInfo.BusinessLayer.BLL
             {
                 DataRow dr = dt.Rows[0];
                 ret = DataLayer.DataMap.w_UserLogin.UserID + " = " + uid + " and " + DataLayer.DataMap.w_UserLogin.UserGUID + " = '"
-                    + (guid ?? "").Replace("'", "''") + "' and " + DataLayer.DataMap.w_UserLogin.LoginTime + " = '" + Convert.ToString(dr[DataLayer.DataMap.w_UserLogin.LoginTime])+"'";
+                    + (guid ?? "").Replace("'", "''") + "' and " + DataLayer.DataMap.w_UserLogin.LoginTime + " = '" + Convert.ToDateTime(dr[DataLayer.DataMap.w_UserLogin.LoginTime]).ToString("yyyy-MM-dd HH:mm:ss.fff")+"'";
             }
 
             return ret;

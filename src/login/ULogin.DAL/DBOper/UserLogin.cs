@@ -51,7 +51,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, out int RecordCount)
         {
-            return Select_("", "", "*", sqlWhere, sqlSort, IndexPage, PageSize, out RecordCount);
+            return Select_(DataMap.w_UserLogin.__TableName, DataMap.w_UserLogin.UserID, "*", sqlWhere, sqlSort, IndexPage, PageSize, out RecordCount);
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(int IndexPage, int PageSize, out int RecordCount)
         {
-            return Select_("", "", "*", "", "", IndexPage, PageSize, out RecordCount);
+            return Select_(DataMap.w_UserLogin.__TableName, DataMap.w_UserLogin.UserID, "*", "", "", IndexPage, PageSize, out RecordCount);
 
         }
 
