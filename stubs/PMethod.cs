@@ -1,6 +1,7 @@
 // Stand-in for the maker's library Selnotec.PMethod (StringOper, Users), written from Proc.UserCenter's calls.
 using System.Linq;
 using System.Net;
+using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 
@@ -29,11 +30,15 @@ namespace Selnotec.PMethod
     public class Users
     {
         /// <summary>
-        /// 用户请求的 IP 地址; 这里没有网页请求, 给出本机的 IP 地址
+        /// 用户请求的 IP 地址; 这里没有网页请求, 给出本机(非回环网卡)的 IP 地址
         /// </summary>
         public static string getUserHostAddress()
         {
-            IPAddress ip = Dns.GetHostAddresses(Dns.GetHostName()).FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
+            IPAddress ip = NetworkInterface.GetAllNetworkInterfaces()
+                .Where(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                .SelectMany(n => n.GetIPProperties().UnicastAddresses)
+                .Select(a => a.Address)
+                .FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
             return (ip ?? IPAddress.Loopback).ToString();
         }
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Xunit;
@@ -35,12 +36,14 @@ namespace Selnotec.login.DatasInfo.Tests
             foreach (object o in rows) { Assert.True((bool)t.Call("Insert", o)); }
             string where = t.Locate(rows);
 
-            object[][] forms =
+            List<object[]> forms = new List<object[]>
             {
                 new object[] { name, t.Locator, "*", where, t.Locator, 2, 1, 0 },
                 new object[] { t.Locator, "*", where, t.Locator, 2, 1, 0 },
                 new object[] { where, t.Locator, 2, 1, 0 },
             };
+            // the shortest form sorts by its default key, ID
+            if (t.Keys[0] == "ID") { forms.Add(new object[] { 2, 1, 0 }); }
             foreach (object[] args in forms)
             {
                 object[] page = t.Read((DataTable)t.Call("Select_", args));
