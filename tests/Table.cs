@@ -35,7 +35,7 @@ namespace Selnotec.login.DatasInfo.Tests
         public readonly string Settable;
 
         readonly Type oper, row;
-        readonly List<(string Name, string Type, int Size)> columns = new List<(string, string, int)>();
+        readonly List<(string Name, string Type, int Size, bool Null)> columns = new List<(string, string, int, bool)>();
 
         Table(string name, params string[] keys)
         {
@@ -44,10 +44,10 @@ namespace Selnotec.login.DatasInfo.Tests
             oper = typeof(DataLayer.DBOper.Brand).Assembly.GetType("Selnotec.login.DatasInfo.DataLayer.DBOper." + name, true);
             row = typeof(DataLayer.DataClasses.Brand).Assembly.GetType("Selnotec.login.DatasInfo.DataLayer.DataClasses." + name, true);
             string body = Regex.Match(DatabaseTest.Schema, @"CREATE TABLE " + name + @" \((.*?)\n\)", RegexOptions.Singleline).Groups[1].Value;
-            foreach (Match m in Regex.Matches(body, @"^\s+(\w+) (\w+)(?:\((\d+)[^)]*\))?( IDENTITY)?", RegexOptions.Multiline))
+            foreach (Match m in Regex.Matches(body, @"^\s+(\w+) (\w+)(?:\((\d+)[^)]*\))?( IDENTITY)?(.*)$", RegexOptions.Multiline))
             {
                 if (m.Groups[1].Value == "PRIMARY") { continue; }
-                columns.Add((m.Groups[1].Value, m.Groups[2].Value, m.Groups[3].Success ? int.Parse(m.Groups[3].Value) : 0));
+                columns.Add((m.Groups[1].Value, m.Groups[2].Value, m.Groups[3].Success ? int.Parse(m.Groups[3].Value) : 0, m.Groups[5].Value.Trim(' ', ',') == "NULL"));
                 if (m.Groups[4].Success) { Identity = m.Groups[1].Value; }
             }
             Locator = columns.First(c => c.Name != Identity).Name;
@@ -60,7 +60,7 @@ namespace Selnotec.login.DatasInfo.Tests
         public object Value(int seed, string column)
         {
             int i = columns.FindIndex(c => c.Name == column);
-            (string name, string type, int size) = columns[i];
+            (string name, string type, int size, bool _) = columns[i];
             int n = seed * 100 + i;
             switch (type)
             {
@@ -84,6 +84,17 @@ namespace Selnotec.login.DatasInfo.Tests
             foreach (FieldInfo f in row.GetFields().Where(f => Column(f) != Identity))
             {
                 f.SetValue(o, Convert.ChangeType(Value(seed, Column(f)), f.FieldType, CultureInfo.InvariantCulture));
+            }
+            return o;
+        }
+
+        /// <summary>Like New, with the text fields of the columns that may be NULL left null.</summary>
+        public object NewWithNulls(int seed)
+        {
+            object o = New(seed);
+            foreach (FieldInfo f in row.GetFields().Where(f => f.FieldType == typeof(string) && columns.Exists(c => c.Name == Column(f) && c.Null)))
+            {
+                f.SetValue(o, null);
             }
             return o;
         }

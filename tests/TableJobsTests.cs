@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Data.SqlClient;
 using Xunit;
 using DBOper = Selnotec.login.DatasInfo.DataLayer.DBOper;
@@ -12,6 +13,8 @@ namespace Selnotec.login.DatasInfo.Tests
     public class TableJobsTests : DatabaseTest
     {
         public static TheoryData<string> Tables = new TheoryData<string>(Table.All.Keys);
+        /// <summary>The tables whose key the row brings, so that a second Insert of it breaks the key.</summary>
+        public static TheoryData<string> KeyedTables = new TheoryData<string>(Table.All.Values.Where(t => t.Identity == null).Select(t => t.Name));
 
         [Theory, MemberData(nameof(Tables))]
         public void Insert_with_and_without_row_lock_then_Select_reads_back_the_objects(string name)
@@ -26,6 +29,29 @@ namespace Selnotec.login.DatasInfo.Tests
             Assert.Equal(2, read.Length);
             t.AssertSame(b, read[0]);
             t.AssertSame(a, read[1]);
+        }
+
+        [Theory, MemberData(nameof(Tables))]
+        public void Insert_leaves_out_null_text_and_the_object_read_back_keeps_it_null(string name)
+        {
+            Table t = Table.All[name];
+            object a = t.NewWithNulls(1);
+
+            Assert.True((bool)t.Call("Insert", a));
+
+            t.AssertSame(a, Assert.Single(t.Select()));
+        }
+
+        [Theory, MemberData(nameof(KeyedTables))]
+        public void Insert_gives_false_when_the_database_refuses_the_row(string name)
+        {
+            Table t = Table.All[name];
+            Assert.True((bool)t.Call("Insert", t.New(1)));
+
+            Assert.False((bool)t.Call("Insert", t.New(1)));
+            Assert.False((bool)t.Call("Insert", t.New(1), true));
+
+            Assert.Single(t.Select());
         }
 
         [Theory, MemberData(nameof(Tables))]
