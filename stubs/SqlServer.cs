@@ -44,15 +44,17 @@ namespace Selnotec.PMethod.Sql
                 foreach (string batch in Regex.Split(Text(conn, cmd), @"^\s*GO\s*$", I | RegexOptions.Multiline))
                 {
                     Match proc = Regex.Match(batch, @"\bCREATE\s+PROC(?:EDURE)?\s+(\w+).*?\bAS\s+(?:BEGIN\b(.*)\bEND|(.*))\s*$", I);
-                    SqliteCommand command = Command(conn, cmd, batch);
-                    if (proc.Success)
+                    using (SqliteCommand command = Command(conn, cmd, batch))
                     {
-                        command.CommandText = "CREATE TABLE IF NOT EXISTS __procedures (name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT);"
-                                            + "INSERT OR REPLACE INTO __procedures VALUES (@__name, @__body)";
-                        command.Parameters.AddWithValue("@__name", proc.Groups[1].Value);
-                        command.Parameters.AddWithValue("@__body", proc.Groups[2].Value + proc.Groups[3].Value);
+                        if (proc.Success)
+                        {
+                            command.CommandText = "CREATE TABLE IF NOT EXISTS __procedures (name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT);"
+                                                + "INSERT OR REPLACE INTO __procedures VALUES (@__name, @__body)";
+                            command.Parameters.AddWithValue("@__name", proc.Groups[1].Value);
+                            command.Parameters.AddWithValue("@__body", proc.Groups[2].Value + proc.Groups[3].Value);
+                        }
+                        if (batch.Trim() != "") { rows += command.ExecuteNonQuery(); }
                     }
-                    if (batch.Trim() != "") { rows += command.ExecuteNonQuery(); }
                 }
             }
             return rows;
@@ -73,10 +75,12 @@ namespace Selnotec.PMethod.Sql
             string sql = cmd.CommandText;
             if (cmd.CommandType == CommandType.StoredProcedure)
             {
-                SqliteCommand find = conn.CreateCommand();
-                find.CommandText = "SELECT body FROM __procedures WHERE name=@name";
-                find.Parameters.AddWithValue("@name", sql);
-                sql = find.ExecuteScalar() as string ?? throw new SqliteException("Could not find stored procedure '" + sql + "'.", 1);
+                using (SqliteCommand find = conn.CreateCommand())
+                {
+                    find.CommandText = "SELECT body FROM __procedures WHERE name=@name";
+                    find.Parameters.AddWithValue("@name", sql);
+                    sql = find.ExecuteScalar() as string ?? throw new SqliteException("Could not find stored procedure '" + sql + "'.", 1);
+                }
             }
             sql = Regex.Replace(sql, @"\s*(?:\bWITH\s*)?\(\s*(?:ROWLOCK|NOLOCK)\s*\)", "", I);
             sql = Regex.Replace(sql, @"^(\s*DELETE)\s+(?!FROM\b)", "$1 FROM ", I);
