@@ -1,4 +1,5 @@
-// Stand-in for the maker's library Selnotec.PMethod (StringOper, Users), written from Proc.UserCenter's calls.
+// Stand-in for the maker's library Selnotec.PMethod (StringOper, Users), part of the stand-in for the maker's libraries
+// and SQL Server; written from Proc.UserCenter's calls.
 using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
