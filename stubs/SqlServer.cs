@@ -1,7 +1,6 @@
 // Stand-in for SQL Server behind the maker's library Selnotec.PMethod.Sql: runs the commands that the project builds
-// on SQLite (package Microsoft.Data.Sqlite),
-// adapting only the T-SQL that the project's own SQL uses and SQLite lacks. The environment variable
-// SELNOTEC_DB holds the SQLite connection string (default "Data Source=Selnotec.db").
+// on SQLite (package Microsoft.Data.Sqlite), adapting only the T-SQL that the project's own SQL uses and SQLite lacks.
+// The environment variable SELNOTEC_DB holds the SQLite connection string (default "Data Source=Selnotec.db").
 using System;
 using System.Data;
 using System.Data.SqlClient;
