@@ -88,15 +88,19 @@ namespace Selnotec.PMethod.Sql
             if (update.Success) { sql = Regex.Replace(sql, @"\b" + update.Groups[1].Value + @"\.(?=\w)", "", I); }
             sql = Regex.Replace(sql, @"\bint\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s*(?:NOT\s+NULL\s+)?PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", I);
             sql = Regex.Replace(sql, @"\bgetdate\s*\(\s*\)", "strftime('%Y-%m-%d %H:%M:%f','now','localtime')", I);
-            for (Match m; (m = Regex.Match(sql, @"\bSELECT\s+TOP\s+(\d+)\s+", I)).Success; )
+            sql = MoveToEnd(sql, @"\bSELECT\s+TOP\s+(\d+)\s+", false, " LIMIT ");
+            return MoveToEnd(sql, @"\bSELECT\s+(\w+)\s*=(?!=)", true, " AS ");
+        }
+
+        /// <summary>
+        /// 把 SELECT 后面匹配的部分 (TOP N, alias=) 写成 SQLite 的写法, 放到它所管的部分之后 (LIMIT N, AS alias)
+        /// </summary>
+        static string MoveToEnd(string sql, string pattern, bool isItem, string keyword)
+        {
+            for (Match m; (m = Regex.Match(sql, pattern, I)).Success; )
             {
-                int end = End(sql, m.Index + m.Length, false);
-                sql = sql.Substring(0, m.Index) + "SELECT " + sql.Substring(m.Index + m.Length, end - m.Index - m.Length) + " LIMIT " + m.Groups[1].Value + sql.Substring(end);
-            }
-            for (Match m; (m = Regex.Match(sql, @"\bSELECT\s+(\w+)\s*=(?!=)", I)).Success; )
-            {
-                int end = End(sql, m.Index + m.Length, true);
-                sql = sql.Substring(0, m.Index) + "SELECT " + sql.Substring(m.Index + m.Length, end - m.Index - m.Length) + " AS " + m.Groups[1].Value + sql.Substring(end);
+                int start = m.Index + m.Length, end = End(sql, start, isItem);
+                sql = sql.Substring(0, m.Index) + "SELECT " + sql.Substring(start, end - start) + keyword + m.Groups[1].Value + sql.Substring(end);
             }
             return sql;
         }

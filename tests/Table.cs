@@ -165,10 +165,5 @@ namespace Selnotec.login.DatasInfo.Tests
         {
             return f.Name.TrimEnd('_');
         }
-
-        public override string ToString()
-        {
-            return Name;
-        }
     }
 }
