@@ -6,7 +6,10 @@ using Selnotec.SqlProc;
 
 namespace Selnotec.login.DatasInfo.DataLayer.DBOper
 {
-	public partial class EmailOrdering
+    /// <summary>
+    /// Email图片订货的收件人信息
+    /// </summary>
+	public class EmailOrdering
 	{
 
         #region 分页查询
@@ -703,6 +706,23 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
 			string sql="Delete EmailOrdering Where "+sqlWhere;
 			return new SqlConn().sqlUpdate(sql);
 		}
+
+        /// <summary>
+        /// 根据ID删除Email图片订货的收件人信息
+        /// </summary>
+        /// <param name="ID"></param>
+        /// <returns></returns>
+        public static int Delete(int ID)
+        {
+            string strSql = "DELETE FROM " + DataMap.EmailOrdering.__TableName + " WHERE " + DataMap.EmailOrdering.ID + " = @ID";
+
+            SqlCommand sqlcomm = new SqlCommand(strSql);
+
+            sqlcomm.Parameters.AddWithValue("@ID", ID);
+
+            SqlConn sql = new SqlConn();
+            return sql.sqlUpdate(sqlcomm);
+        }
 		#endregion
 
 		#region 连接Parameter
