@@ -67,9 +67,10 @@ namespace Selnotec.login.DatasInfo.Tests
                 new object[] { name, t.Locator, "*", where, t.Locator, 2, 1, 0 },
                 new object[] { t.Locator, "*", where, t.Locator, 2, 1, 0 },
                 new object[] { where, t.Locator, 2, 1, 0 },
+                // the short forms without a sort page by the table's key
+                new object[] { where, "", 2, 1, 0 },
+                new object[] { 2, 1, 0 },
             };
-            // the shortest form sorts by its default key, ID
-            if (t.Keys[0] == "ID") { forms.Add(new object[] { 2, 1, 0 }); }
             foreach (object[] args in forms)
             {
                 object[] page = t.Read((DataTable)t.Call("Select_", args));

@@ -57,11 +57,11 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         }
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount) //分页时使用该方法
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("AddresseeID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount) //分页时使用该方法
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("AddresseeID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         //添加时读取数据用的方法：

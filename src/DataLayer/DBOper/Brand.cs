@@ -64,7 +64,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         }
        
         /// <summary>
-        /// 获得一页数据(带存储过程)(默认主键是ID,返回字段是*)
+        /// 获得一页数据(带存储过程)(默认主键是BrandID,返回字段是*)
         /// </summary>
         /// <param name="sqlWhere">查询条件</param>
         /// <param name="sqlSort">排序顺序</param>
@@ -73,18 +73,18 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <param name="RecordCount"> 数据总数(返回值) </param>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("BrandID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
-        /// 获得一页数据(带存储过程)(默认主键是ID,返回字段是*)
+        /// 获得一页数据(带存储过程)(默认主键是BrandID,返回字段是*)
         /// </summary>
         /// <param name="IndexPage">显示第几页</param>
         /// <param name="PageSize">每页显示的数据数</param>
         /// <param name="RecordCount"> 数据总数(返回值) </param>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("BrandID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
 

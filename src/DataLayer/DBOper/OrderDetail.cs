@@ -83,7 +83,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("FormCode", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("FormCode", "*", "", "", IndexPage, PageSize, ref RecordCount);
 
         }
         #endregion

@@ -89,7 +89,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, Int32 IndexPage, Int32 PageSize, ref Int32 RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref  RecordCount);
+            return Select_("AutoID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref  RecordCount);
         }
 
         /// <summary>
@@ -101,7 +101,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(Int32 IndexPage, Int32 PageSize, ref Int32 RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref  RecordCount);
+            return Select_("AutoID", "*", "", "", IndexPage, PageSize, ref  RecordCount);
         }
         #endregion
 

@@ -45,12 +45,12 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
 
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return OrderSuit.Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return OrderSuit.Select_("FormCode", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return OrderSuit.Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return OrderSuit.Select_("FormCode", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         public static DataTable Select(string sqlWhere, string Sort)

@@ -86,7 +86,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("LevelID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         
         /// <summary>
@@ -98,7 +98,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("LevelID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
 

@@ -114,7 +114,7 @@ Users
                 ref int RecordCount
                 )
         {
-            return Users.Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Users.Select_("UserID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
 
@@ -131,7 +131,7 @@ Users
                 ref int RecordCount
                 )
         {
-            return Users.Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Users.Select_("UserID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
 

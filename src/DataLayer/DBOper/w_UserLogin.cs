@@ -91,7 +91,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns>返回 DataTable</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount); ;
+            return Select_("UserGUID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount); ;
         }
 
 
@@ -104,7 +104,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns>返回 DataTable</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount); ;
+            return Select_("UserGUID", "*", "", "", IndexPage, PageSize, ref RecordCount); ;
         }
 
         #endregion 分页处理 End;
