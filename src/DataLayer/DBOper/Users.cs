@@ -99,7 +99,7 @@ Users
 
         /// <summary>
         /// SqlServer超高性能分页
-        /// 适合默认查询，主键：ID，查询全部字段
+        /// 适合默认查询，主键：UserID，查询全部字段
         /// </summary>
         /// <param name="sqlWhere">Sql查询条件</param>
         /// <param name="sqlSort">Sql排序条件[为空则按照主键排序]</param>
@@ -120,7 +120,7 @@ Users
 
         /// <summary>
         /// SqlServer超高性能分页
-        /// 适合默认查询，主键：ID，查询全部字段，无过滤条件、排序条件
+        /// 适合默认查询，主键：UserID，查询全部字段，无过滤条件、排序条件
         /// </summary>
         /// <param name="IndexPage">所选择的页</param>
         /// <param name="PageSize">页面记录数</param>
