@@ -95,10 +95,11 @@ namespace Selnotec.login.DatasInfo.Tests
         }
 
         [Fact]
-        public void BLL_Update_changes_LastAccessTime_and_UserIP()
+        public void BLL_Update_changes_LastAccessTime_and_UserIP_of_that_login_only()
         {
-            w_UserLogin a = Login(7);
+            w_UserLogin a = Login(7), b = Login(7);
             BLL.Insert("w_UserLogin", a);
+            BLL.Insert("w_UserLogin", b);
             a.LastAccessTime = new DateTime(2026, 12, 2, 10, 0, 0);
             a.UserIP = "host-9";
 
@@ -107,6 +108,7 @@ namespace Selnotec.login.DatasInfo.Tests
             w_UserLogin read = new w_UserLogin((DataRow)Assert.Single(BLL.Select(7, a.UserGUID).Rows));
             Assert.Equal(a.LastAccessTime, read.LastAccessTime);
             Assert.Equal("host-9", read.UserIP);
+            Assert.Equal("host-7", new w_UserLogin((DataRow)Assert.Single(BLL.Select(7, b.UserGUID).Rows)).UserIP);
         }
 
         [Fact]

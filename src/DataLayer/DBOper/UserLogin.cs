@@ -96,6 +96,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
             {
                 cmd.Parameters.AddWithValue("@UserGUID", obj.UserGUID);
                 cmd.Parameters["@UserGUID"].SqlDbType = SqlDbType.NVarChar;
+                where = where + " and UserGUID=@UserGUID";
             }
             //LastAccessTime
             if (obj.LastAccessTime != null)
