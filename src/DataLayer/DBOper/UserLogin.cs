@@ -218,7 +218,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
             cmd.Parameters.AddWithValue("@UserGUID", obj.UserGUID);
             cmd.Parameters.AddWithValue("@LoginTime", DateTime.Now);
             cmd.Parameters.AddWithValue("@LastAccessTime", obj.LastAccessTime);
-            cmd.Parameters.AddWithValue("@UserIP", obj.UserIP);
+            cmd.Parameters.AddWithValue("@UserIP", (object)obj.UserIP ?? DBNull.Value);
             //插入			
             try
             {
