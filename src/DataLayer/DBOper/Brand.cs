@@ -139,8 +139,8 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
 					if ( null != brand_obj.Brand_ ) { if ( Sql_Fields != "" ) { Sql_Fields += ",Brand" ; Sql_Values += ",@Brand" ; } 
 																        else {Sql_Fields  = "Brand" ; Sql_Values  = "@Brand" ; }  } 
 
-                    if ( true ) { if ( Sql_Fields != "" ) { Sql_Fields += ",InputTime" ; Sql_Values += ",@InputTime" ; } 
-																        else {Sql_Fields  = "InputTime" ; Sql_Values  = "@InputTime" ; }  } 
+                    if ( Sql_Fields != "" ) { Sql_Fields += ",InputTime" ; Sql_Values += ",@InputTime" ; } 
+																        else {Sql_Fields  = "InputTime" ; Sql_Values  = "@InputTime" ; }
 
             Sql                                    = Sql + " (" + Sql_Fields + ")";
             Sql                                    = Sql + " Values (" + Sql_Values + ")";
@@ -180,8 +180,8 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
 					if ( null != brand_obj.Brand_ ) { if ( Sql_Fields != "" ) { Sql_Fields += "," + DataMap.Brand.Brand_ ; Sql_Values += ",@Brand" ; } 
 																        else {Sql_Fields  =  DataMap.Brand.Brand_ ; Sql_Values  = "@Brand" ; }  } 
 
-                    if ( true ) { if ( Sql_Fields != "" ) { Sql_Fields += "," + DataMap.Brand.InputTime ; Sql_Values += ",@InputTime" ; } 
-																        else {Sql_Fields  =  DataMap.Brand.InputTime ; Sql_Values  = "@InputTime" ; }  } 
+                    if ( Sql_Fields != "" ) { Sql_Fields += "," + DataMap.Brand.InputTime ; Sql_Values += ",@InputTime" ; } 
+																        else {Sql_Fields  =  DataMap.Brand.InputTime ; Sql_Values  = "@InputTime" ; }
 
             Sql                                    = Sql + " (" + Sql_Fields + ")";
             Sql                                    = Sql + " Values (" + Sql_Values + ")";
@@ -216,14 +216,14 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
             string      Sql_Where   = "";
             SqlCommand  cmd         = new SqlCommand();
 
-           		if ( null != brand_obj.BrandID ) { cmd.Parameters.AddWithValue("@BrandID",brand_obj.BrandID); cmd.Parameters["@BrandID"].SqlDbType = SqlDbType.Int ;
-                    if ( Sql_Where != "" ) { Sql_Where += " and BrandID=@BrandID" ; } else { Sql_Where += "BrandID=@BrandID" ; }   }
+           		cmd.Parameters.AddWithValue("@BrandID",brand_obj.BrandID); cmd.Parameters["@BrandID"].SqlDbType = SqlDbType.Int ;
+                    if ( Sql_Where != "" ) { Sql_Where += " and BrandID=@BrandID" ; } else { Sql_Where += "BrandID=@BrandID" ; }
 
 					if ( null != brand_obj.Brand_ ) { cmd.Parameters.AddWithValue("@Brand",brand_obj.Brand_); cmd.Parameters["@Brand"].SqlDbType = SqlDbType.VarChar ;
                     if ( Sql_Set != "" ) { Sql_Set += ",Brand=@Brand" ; } else { Sql_Set += "Brand=@Brand" ; }   }
 
-                    if ( null != brand_obj.InputTime ) { cmd.Parameters.AddWithValue("@InputTime",brand_obj.InputTime); cmd.Parameters["@InputTime"].SqlDbType = SqlDbType.DateTime ;
-                    if ( Sql_Set != "" ) { Sql_Set += ",InputTime=@InputTime" ; } else { Sql_Set += "InputTime=@InputTime" ; }   }
+                    cmd.Parameters.AddWithValue("@InputTime",brand_obj.InputTime); cmd.Parameters["@InputTime"].SqlDbType = SqlDbType.DateTime ;
+                    if ( Sql_Set != "" ) { Sql_Set += ",InputTime=@InputTime" ; } else { Sql_Set += "InputTime=@InputTime" ; }
 
             cmd.CommandText = "Update " + DataMap.Brand.__TableName+" Set "+ Sql_Set + " Where "+ Sql_Where;
 
@@ -243,14 +243,14 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
             SqlCommand  cmd         = new SqlCommand();
 
 
-           		if ( null != brand_obj.BrandID ) { cmd.Parameters.AddWithValue("@BrandID",brand_obj.BrandID); cmd.Parameters["@BrandID"].SqlDbType = SqlDbType.Int ;
-                    if ( Sql_Where != "" ) { Sql_Where += " and BrandID=@BrandID" ; } else { Sql_Where += "BrandID=@BrandID" ; }   }
+           		cmd.Parameters.AddWithValue("@BrandID",brand_obj.BrandID); cmd.Parameters["@BrandID"].SqlDbType = SqlDbType.Int ;
+                    if ( Sql_Where != "" ) { Sql_Where += " and BrandID=@BrandID" ; } else { Sql_Where += "BrandID=@BrandID" ; }
 
 					if ( null != brand_obj.Brand_ ) { cmd.Parameters.AddWithValue("@Brand",brand_obj.Brand_); cmd.Parameters["@Brand"].SqlDbType = SqlDbType.VarChar ;
                     if ( Sql_Set != "" ) { Sql_Set += ",Brand=@Brand" ; } else { Sql_Set += "Brand=@Brand" ; }   }
 
-                    if ( null != brand_obj.InputTime ) { cmd.Parameters.AddWithValue("@InputTime",brand_obj.InputTime); cmd.Parameters["@InputTime"].SqlDbType = SqlDbType.DateTime ;
-                    if ( Sql_Set != "" ) { Sql_Set += ",InputTime=@InputTime" ; } else { Sql_Set += "InputTime=@InputTime" ; }   }
+                    cmd.Parameters.AddWithValue("@InputTime",brand_obj.InputTime); cmd.Parameters["@InputTime"].SqlDbType = SqlDbType.DateTime ;
+                    if ( Sql_Set != "" ) { Sql_Set += ",InputTime=@InputTime" ; } else { Sql_Set += "InputTime=@InputTime" ; }
 
             if ( isRowlock ) { cmd.CommandText = "Update " + DataMap.Brand.__TableName+" With(rowlock) Set "+ Sql_Set + " Where "+ Sql_Where; }
                         else { cmd.CommandText = "Update " + DataMap.Brand.__TableName+" Set "+ Sql_Set + " Where "+ Sql_Where; }

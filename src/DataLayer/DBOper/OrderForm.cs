@@ -1859,67 +1859,55 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
             }
 
 
-            if (orderform_obj.PostTime != null || 1 == 1)
-            {
-                Cmd.Parameters.AddWithValue("@PostTime", orderform_obj.PostTime);
-                Cmd.Parameters["@PostTime"].SqlDbType = SqlDbType.DateTime;
+            Cmd.Parameters.AddWithValue("@PostTime", orderform_obj.PostTime);
+            Cmd.Parameters["@PostTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (return_sqlString_Set != "")
-                {
-                    return_sqlString_Set = return_sqlString_Set + ",PostTime=@PostTime";
-                }
-                else
-                {
-                    return_sqlString_Set = return_sqlString_Set + "PostTime=@PostTime";
-                }
+            if (return_sqlString_Set != "")
+            {
+                return_sqlString_Set = return_sqlString_Set + ",PostTime=@PostTime";
+            }
+            else
+            {
+                return_sqlString_Set = return_sqlString_Set + "PostTime=@PostTime";
             }
 
 
-            if (orderform_obj.UpdateTime != null || 1 == 1)
-            {
-                Cmd.Parameters.AddWithValue("@UpdateTime", orderform_obj.UpdateTime);
-                Cmd.Parameters["@UpdateTime"].SqlDbType = SqlDbType.DateTime;
+            Cmd.Parameters.AddWithValue("@UpdateTime", orderform_obj.UpdateTime);
+            Cmd.Parameters["@UpdateTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (return_sqlString_Set != "")
-                {
-                    return_sqlString_Set = return_sqlString_Set + ",UpdateTime=@UpdateTime";
-                }
-                else
-                {
-                    return_sqlString_Set = return_sqlString_Set + "UpdateTime=@UpdateTime";
-                }
+            if (return_sqlString_Set != "")
+            {
+                return_sqlString_Set = return_sqlString_Set + ",UpdateTime=@UpdateTime";
+            }
+            else
+            {
+                return_sqlString_Set = return_sqlString_Set + "UpdateTime=@UpdateTime";
             }
 
 
-            if (orderform_obj.DeliverTime != null || 1 == 1)
-            {
-                Cmd.Parameters.AddWithValue("@DeliverTime", orderform_obj.DeliverTime);
-                Cmd.Parameters["@DeliverTime"].SqlDbType = SqlDbType.DateTime;
+            Cmd.Parameters.AddWithValue("@DeliverTime", orderform_obj.DeliverTime);
+            Cmd.Parameters["@DeliverTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (return_sqlString_Set != "")
-                {
-                    return_sqlString_Set = return_sqlString_Set + ",DeliverTime=@DeliverTime";
-                }
-                else
-                {
-                    return_sqlString_Set = return_sqlString_Set + "DeliverTime=@DeliverTime";
-                }
+            if (return_sqlString_Set != "")
+            {
+                return_sqlString_Set = return_sqlString_Set + ",DeliverTime=@DeliverTime";
+            }
+            else
+            {
+                return_sqlString_Set = return_sqlString_Set + "DeliverTime=@DeliverTime";
             }
 
 
-            if (orderform_obj.FinishTime != null || 1 == 1)
-            {
-                Cmd.Parameters.AddWithValue("@FinishTime", orderform_obj.FinishTime);
-                Cmd.Parameters["@FinishTime"].SqlDbType = SqlDbType.DateTime;
+            Cmd.Parameters.AddWithValue("@FinishTime", orderform_obj.FinishTime);
+            Cmd.Parameters["@FinishTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (return_sqlString_Set != "")
-                {
-                    return_sqlString_Set = return_sqlString_Set + ",FinishTime=@FinishTime";
-                }
-                else
-                {
-                    return_sqlString_Set = return_sqlString_Set + "FinishTime=@FinishTime";
-                }
+            if (return_sqlString_Set != "")
+            {
+                return_sqlString_Set = return_sqlString_Set + ",FinishTime=@FinishTime";
+            }
+            else
+            {
+                return_sqlString_Set = return_sqlString_Set + "FinishTime=@FinishTime";
             }
 
             Cmd.Parameters.AddWithValue("@Status", orderform_obj.Status);
@@ -2656,67 +2644,55 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
             }
 
 
-            if (orderform_obj.PostTime != null || 1 == 1)
-            {
-                Cmd.Parameters.AddWithValue("@PostTime", orderform_obj.PostTime);
-                Cmd.Parameters["@PostTime"].SqlDbType = SqlDbType.DateTime;
+            Cmd.Parameters.AddWithValue("@PostTime", orderform_obj.PostTime);
+            Cmd.Parameters["@PostTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (return_sqlString_Set != "")
-                {
-                    return_sqlString_Set = return_sqlString_Set + ",PostTime=@PostTime";
-                }
-                else
-                {
-                    return_sqlString_Set = return_sqlString_Set + "PostTime=@PostTime";
-                }
+            if (return_sqlString_Set != "")
+            {
+                return_sqlString_Set = return_sqlString_Set + ",PostTime=@PostTime";
+            }
+            else
+            {
+                return_sqlString_Set = return_sqlString_Set + "PostTime=@PostTime";
             }
 
 
-            if (orderform_obj.UpdateTime != null || 1 == 1)
-            {
-                Cmd.Parameters.AddWithValue("@UpdateTime", orderform_obj.UpdateTime);
-                Cmd.Parameters["@UpdateTime"].SqlDbType = SqlDbType.DateTime;
+            Cmd.Parameters.AddWithValue("@UpdateTime", orderform_obj.UpdateTime);
+            Cmd.Parameters["@UpdateTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (return_sqlString_Set != "")
-                {
-                    return_sqlString_Set = return_sqlString_Set + ",UpdateTime=@UpdateTime";
-                }
-                else
-                {
-                    return_sqlString_Set = return_sqlString_Set + "UpdateTime=@UpdateTime";
-                }
+            if (return_sqlString_Set != "")
+            {
+                return_sqlString_Set = return_sqlString_Set + ",UpdateTime=@UpdateTime";
+            }
+            else
+            {
+                return_sqlString_Set = return_sqlString_Set + "UpdateTime=@UpdateTime";
             }
 
 
-            if (orderform_obj.DeliverTime != null || 1 == 1)
-            {
-                Cmd.Parameters.AddWithValue("@DeliverTime", orderform_obj.DeliverTime);
-                Cmd.Parameters["@DeliverTime"].SqlDbType = SqlDbType.DateTime;
+            Cmd.Parameters.AddWithValue("@DeliverTime", orderform_obj.DeliverTime);
+            Cmd.Parameters["@DeliverTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (return_sqlString_Set != "")
-                {
-                    return_sqlString_Set = return_sqlString_Set + ",DeliverTime=@DeliverTime";
-                }
-                else
-                {
-                    return_sqlString_Set = return_sqlString_Set + "DeliverTime=@DeliverTime";
-                }
+            if (return_sqlString_Set != "")
+            {
+                return_sqlString_Set = return_sqlString_Set + ",DeliverTime=@DeliverTime";
+            }
+            else
+            {
+                return_sqlString_Set = return_sqlString_Set + "DeliverTime=@DeliverTime";
             }
 
 
-            if (orderform_obj.FinishTime != null || 1 == 1)
-            {
-                Cmd.Parameters.AddWithValue("@FinishTime", orderform_obj.FinishTime);
-                Cmd.Parameters["@FinishTime"].SqlDbType = SqlDbType.DateTime;
+            Cmd.Parameters.AddWithValue("@FinishTime", orderform_obj.FinishTime);
+            Cmd.Parameters["@FinishTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (return_sqlString_Set != "")
-                {
-                    return_sqlString_Set = return_sqlString_Set + ",FinishTime=@FinishTime";
-                }
-                else
-                {
-                    return_sqlString_Set = return_sqlString_Set + "FinishTime=@FinishTime";
-                }
+            if (return_sqlString_Set != "")
+            {
+                return_sqlString_Set = return_sqlString_Set + ",FinishTime=@FinishTime";
+            }
+            else
+            {
+                return_sqlString_Set = return_sqlString_Set + "FinishTime=@FinishTime";
             }
 
             Cmd.Parameters.AddWithValue("@Status", orderform_obj.Status);

@@ -147,7 +147,6 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                     strParams = "@IsPay";
                 }
 
-            if (orderpay_log_obj.PayDateTime != null)
                 if (strField != "")
                 {
                     strField += ",PayDateTime";
@@ -224,7 +223,6 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                         strParams = "@IsPay";
                     }
 
-            if (orderpay_log_obj.PayDateTime != null)
                 if (strField != "")
                         {
                     strField += ",PayDateTime";
@@ -308,19 +306,16 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 {
                     strSql+="IsPay=@IsPay";
                 }
-                    if (orderpay_log_obj.PayDateTime!=null)
-                    {
-                    cmd.Parameters.AddWithValue("@PayDateTime",orderpay_log_obj.PayDateTime);
+                cmd.Parameters.AddWithValue("@PayDateTime",orderpay_log_obj.PayDateTime);
 			cmd.Parameters["@PayDateTime"].SqlDbType=SqlDbType.DateTime;
 			if (strSql!="")
-                {
+            {
 				strSql+=",PayDateTime=@PayDateTime";
-                }
+            }
 			else
-                {
-                    strSql+="PayDateTime=@PayDateTime";
-                }
-                    }
+            {
+                strSql+="PayDateTime=@PayDateTime";
+            }
 
             cmd.CommandText = "Update OrderPay_Log Set " + strSql + " Where " + strWhere;
 
@@ -380,19 +375,16 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 {
                     strSql+="IsPay=@IsPay";
                 }
-                    if (orderpay_log_obj.PayDateTime!=null)
-                    {
-                    cmd.Parameters.AddWithValue("@PayDateTime",orderpay_log_obj.PayDateTime);
+                cmd.Parameters.AddWithValue("@PayDateTime",orderpay_log_obj.PayDateTime);
 			cmd.Parameters["@PayDateTime"].SqlDbType=SqlDbType.DateTime;
 			if (strSql!="")
-                {
+            {
 				strSql+=",PayDateTime=@PayDateTime";
-                }
+            }
 			else
-                {
-                    strSql+="PayDateTime=@PayDateTime";
-                }
-                    }
+            {
+                strSql+="PayDateTime=@PayDateTime";
+            }
 
             if (isRowlock)
             {
@@ -511,11 +503,8 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
             cmd.Parameters["@PayMoney"].SqlDbType = SqlDbType.Decimal;
             cmd.Parameters.AddWithValue("@IsPay", orderpay_log_obj.IsPay);
             cmd.Parameters["@IsPay"].SqlDbType = SqlDbType.Bit;
-            if (orderpay_log_obj.PayDateTime != null)
-            {
-                cmd.Parameters.AddWithValue("@PayDateTime", orderpay_log_obj.PayDateTime);
-                cmd.Parameters["@PayDateTime"].SqlDbType = SqlDbType.DateTime;
-            }
+            cmd.Parameters.AddWithValue("@PayDateTime", orderpay_log_obj.PayDateTime);
+            cmd.Parameters["@PayDateTime"].SqlDbType = SqlDbType.DateTime;
 
             return cmd;
         }

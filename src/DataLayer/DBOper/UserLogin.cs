@@ -99,18 +99,15 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 where = where + " and UserGUID=@UserGUID";
             }
             //LastAccessTime
-            if (obj.LastAccessTime != null)
+            cmd.Parameters.AddWithValue("@LastAccessTime", obj.LastAccessTime);
+            cmd.Parameters["@LastAccessTime"].SqlDbType = SqlDbType.DateTime;
+            if (field != "")
             {
-                cmd.Parameters.AddWithValue("@LastAccessTime", obj.LastAccessTime);
-                cmd.Parameters["@LastAccessTime"].SqlDbType = SqlDbType.DateTime;
-                if (field != "")
-                {
-                    field = field + ",LastAccessTime=@LastAccessTime";
-                }
-                else
-                {
-                    field = "LastAccessTime=@LastAccessTime";
-                }
+                field = field + ",LastAccessTime=@LastAccessTime";
+            }
+            else
+            {
+                field = "LastAccessTime=@LastAccessTime";
             }
             //UserIP
             if (obj.UserIP != null)
@@ -168,32 +165,26 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 }
             }
             //LoginTime
-            if (obj.LoginTime != null)
+            if (field != "")
             {
-                if (field != "")
-                {
-                    field += ",LoginTime";
-                    fieldValue += ",@LoginTime";
-                }
-                else
-                {
-                    field = "LoginTime";
-                    fieldValue = "@LoginTime";
-                }
+                field += ",LoginTime";
+                fieldValue += ",@LoginTime";
+            }
+            else
+            {
+                field = "LoginTime";
+                fieldValue = "@LoginTime";
             }
             //LastAccessTime
-            if (obj.LastAccessTime != null)
+            if (field != "")
             {
-                if (field != "")
-                {
-                    field += ",LastAccessTime";
-                    fieldValue += ",@LastAccessTime";
-                }
-                else
-                {
-                    field = "LastAccessTime";
-                    fieldValue = "@LastAccessTime";
-                }
+                field += ",LastAccessTime";
+                fieldValue += ",@LastAccessTime";
+            }
+            else
+            {
+                field = "LastAccessTime";
+                fieldValue = "@LastAccessTime";
             }
             //UserIP
             if (obj.UserIP != null)
@@ -224,7 +215,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
             {
                 new Selnotec.PMethod.Sql.SqlConn().sqlUpdate(cmd);
             }
-            catch (DbException e)
+            catch (DbException)
             {
                 ret = false;
             }

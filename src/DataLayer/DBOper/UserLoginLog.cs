@@ -337,32 +337,26 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 where = "" + DataMap.UserLoginLog.__TableName + ".ID=@ID";
             }
             //UserID
-            if (userloginlog_obj.UserID != null)
+            cmd.Parameters.AddWithValue("@UserID", userloginlog_obj.UserID);
+            cmd.Parameters["@UserID"].SqlDbType = SqlDbType.BigInt;
+            if (where != "")
             {
-                cmd.Parameters.AddWithValue("@UserID", userloginlog_obj.UserID);
-                cmd.Parameters["@UserID"].SqlDbType = SqlDbType.BigInt;
-                if (where != "")
-                {
-                    where = where + " and " + DataMap.UserLoginLog.__TableName + ".UserID=@UserID";
-                }
-                else
-                {
-                    where = "" + DataMap.UserLoginLog.__TableName + ".UserID=@UserID";
-                }
+                where = where + " and " + DataMap.UserLoginLog.__TableName + ".UserID=@UserID";
+            }
+            else
+            {
+                where = "" + DataMap.UserLoginLog.__TableName + ".UserID=@UserID";
             }
             //LoginTime
-            if (userloginlog_obj.LoginTime != null)
+            cmd.Parameters.AddWithValue("@LoginTime", userloginlog_obj.LoginTime);
+            cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
+            if (field != "")
             {
-                cmd.Parameters.AddWithValue("@LoginTime", userloginlog_obj.LoginTime);
-                cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
-                if (field != "")
-                {
-                    field = field + "," + DataMap.UserLoginLog.__TableName + ".LoginTime=@LoginTime";
-                }
-                else
-                {
-                    field = "" + DataMap.UserLoginLog.__TableName + ".LoginTime=@LoginTime";
-                }
+                field = field + "," + DataMap.UserLoginLog.__TableName + ".LoginTime=@LoginTime";
+            }
+            else
+            {
+                field = "" + DataMap.UserLoginLog.__TableName + ".LoginTime=@LoginTime";
             }
             //LoginIP
             if (userloginlog_obj.LoginIP != null)
@@ -379,18 +373,15 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 }
             }
             //UserType
-            if (userloginlog_obj.UserType != null)
+            cmd.Parameters.AddWithValue("@UserType", userloginlog_obj.UserType);
+            cmd.Parameters["@UserType"].SqlDbType = SqlDbType.NVarChar;
+            if (field != "")
             {
-                cmd.Parameters.AddWithValue("@UserType", userloginlog_obj.UserType);
-                cmd.Parameters["@UserType"].SqlDbType = SqlDbType.NVarChar;
-                if (field != "")
-                {
-                    field = field + "," + DataMap.UserLoginLog.__TableName + ".UserType=@UserType";
-                }
-                else
-                {
-                    field = "" + DataMap.UserLoginLog.__TableName + ".UserType=@UserType";
-                }
+                field = field + "," + DataMap.UserLoginLog.__TableName + ".UserType=@UserType";
+            }
+            else
+            {
+                field = "" + DataMap.UserLoginLog.__TableName + ".UserType=@UserType";
             }
             cmd.CommandText = "Update " + DataMap.UserLoginLog.__TableName + " Set " + field + " Where " + where;
             return new Selnotec.PMethod.Sql.SqlConn().sqlUpdate(cmd);
@@ -422,32 +413,26 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 where = "" + DataMap.UserLoginLog.__TableName + ".ID=@ID";
             }
             //UserID
-            if (userloginlog_obj.UserID != null)
+            cmd.Parameters.AddWithValue("@UserID", userloginlog_obj.UserID);
+            cmd.Parameters["@UserID"].SqlDbType = SqlDbType.BigInt;
+            if (where != "")
             {
-                cmd.Parameters.AddWithValue("@UserID", userloginlog_obj.UserID);
-                cmd.Parameters["@UserID"].SqlDbType = SqlDbType.BigInt;
-                if (where != "")
-                {
-                    where = where + " and " + DataMap.UserLoginLog.__TableName + ".UserID=@UserID";
-                }
-                else
-                {
-                    where = "" + DataMap.UserLoginLog.__TableName + ".UserID=@UserID";
-                }
+                where = where + " and " + DataMap.UserLoginLog.__TableName + ".UserID=@UserID";
+            }
+            else
+            {
+                where = "" + DataMap.UserLoginLog.__TableName + ".UserID=@UserID";
             }
             //LoginTime
-            if (userloginlog_obj.LoginTime != null)
+            cmd.Parameters.AddWithValue("@LoginTime", userloginlog_obj.LoginTime);
+            cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
+            if (field != "")
             {
-                cmd.Parameters.AddWithValue("@LoginTime", userloginlog_obj.LoginTime);
-                cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
-                if (field != "")
-                {
-                    field = field + "," + DataMap.UserLoginLog.__TableName + ".LoginTime=@LoginTime";
-                }
-                else
-                {
-                    field = "" + DataMap.UserLoginLog.__TableName + ".LoginTime=@LoginTime";
-                }
+                field = field + "," + DataMap.UserLoginLog.__TableName + ".LoginTime=@LoginTime";
+            }
+            else
+            {
+                field = "" + DataMap.UserLoginLog.__TableName + ".LoginTime=@LoginTime";
             }
             //LoginIP
             if (userloginlog_obj.LoginIP != null)
@@ -464,18 +449,15 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 }
             }
             //UserType
-            if (userloginlog_obj.UserType != null)
+            cmd.Parameters.AddWithValue("@UserType", userloginlog_obj.UserType);
+            cmd.Parameters["@UserType"].SqlDbType = SqlDbType.NVarChar;
+            if (field != "")
             {
-                cmd.Parameters.AddWithValue("@UserType", userloginlog_obj.UserType);
-                cmd.Parameters["@UserType"].SqlDbType = SqlDbType.NVarChar;
-                if (field != "")
-                {
-                    field = field + "," + DataMap.UserLoginLog.__TableName + ".UserType=@UserType";
-                }
-                else
-                {
-                    field = "" + DataMap.UserLoginLog.__TableName + ".UserType=@UserType";
-                }
+                field = field + "," + DataMap.UserLoginLog.__TableName + ".UserType=@UserType";
+            }
+            else
+            {
+                field = "" + DataMap.UserLoginLog.__TableName + ".UserType=@UserType";
             }
             if (isRowlock == true)
             {

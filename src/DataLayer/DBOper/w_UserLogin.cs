@@ -29,7 +29,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns>返回 DataTable</returns>
         public static DataTable Select_(string TableName, string PKName, string Fields, string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            Pagination_Currency ParmPagination = new Pagination_Currency(); ;
+            Pagination_Currency ParmPagination = new Pagination_Currency();
 
             ParmPagination.TableName=TableName;
             ParmPagination.Fields=Fields;
@@ -61,7 +61,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns>返回 DataTable</returns>
         public static DataTable Select_(string PKName, string Fields, string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            Pagination_Currency ParmPagination = new Pagination_Currency(); ;
+            Pagination_Currency ParmPagination = new Pagination_Currency();
 
             ParmPagination.TableName="w_UserLogin";
             ParmPagination.Fields=Fields;
@@ -91,7 +91,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns>返回 DataTable</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("UserGUID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount); ;
+            return Select_("UserGUID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
 
@@ -104,7 +104,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns>返回 DataTable</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("UserGUID", "*", "", "", IndexPage, PageSize, ref RecordCount); ;
+            return Select_("UserGUID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         #endregion 分页处理 End;
@@ -193,7 +193,6 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                     Value = "@UserGUID";
                 }
             }
-            DateTime _DateField_LoginTime=w_userlogin_obj.LoginTime;
             if (w_userlogin_obj.LoginTime >  Convert.ToDateTime("1753-01-02"))
             {
                 if (Field != "")
@@ -207,7 +206,6 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                     Value = "@LoginTime";
                 }
             }
-            DateTime _DateField_LastAccessTime=w_userlogin_obj.LastAccessTime;
             if (w_userlogin_obj.LastAccessTime >  Convert.ToDateTime("1753-01-02"))
             {
                 if (Field != "")
@@ -295,7 +293,6 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                     Value = "@UserGUID";
                 }
             }
-            DateTime _DateField_LoginTime=w_userlogin_obj.LoginTime;
             if (w_userlogin_obj.LoginTime >  Convert.ToDateTime("1753-01-02"))
             {
                 if (Field != "")
@@ -309,7 +306,6 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                     Value = "@LoginTime";
                 }
             }
-            DateTime _DateField_LastAccessTime=w_userlogin_obj.LastAccessTime;
             if (w_userlogin_obj.LastAccessTime >  Convert.ToDateTime("1753-01-02"))
             {
                 if (Field != "")
@@ -392,35 +388,27 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                     sqlWhere += "UserGUID=@UserGUID";
                 }
             }
-            DateTime _DateField_LoginTime=w_userlogin_obj.LoginTime;
-            if (1==1)
-            {
-                cmd.Parameters.AddWithValue("@LoginTime", w_userlogin_obj.LoginTime);
-                cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
+            cmd.Parameters.AddWithValue("@LoginTime", w_userlogin_obj.LoginTime);
+            cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (sqlSet != "")
-                {
-                    sqlSet += ",LoginTime=@LoginTime";
-                }
-                else
-                {
-                    sqlSet += "LoginTime=@LoginTime";
-                }
+            if (sqlSet != "")
+            {
+                sqlSet += ",LoginTime=@LoginTime";
             }
-            DateTime _DateField_LastAccessTime=w_userlogin_obj.LastAccessTime;
-            if (1==1)
+            else
             {
-                cmd.Parameters.AddWithValue("@LastAccessTime", w_userlogin_obj.LastAccessTime);
-                cmd.Parameters["@LastAccessTime"].SqlDbType = SqlDbType.DateTime;
+                sqlSet += "LoginTime=@LoginTime";
+            }
+            cmd.Parameters.AddWithValue("@LastAccessTime", w_userlogin_obj.LastAccessTime);
+            cmd.Parameters["@LastAccessTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (sqlSet != "")
-                {
-                    sqlSet += ",LastAccessTime=@LastAccessTime";
-                }
-                else
-                {
-                    sqlSet += "LastAccessTime=@LastAccessTime";
-                }
+            if (sqlSet != "")
+            {
+                sqlSet += ",LastAccessTime=@LastAccessTime";
+            }
+            else
+            {
+                sqlSet += "LastAccessTime=@LastAccessTime";
             }
             if (w_userlogin_obj.UserIP != null)
             {
@@ -479,35 +467,27 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                     sqlWhere += "UserGUID=@UserGUID";
                 }
             }
-            DateTime _DateField_LoginTime=w_userlogin_obj.LoginTime;
-            if (1==1)
-            {
-                cmd.Parameters.AddWithValue("@LoginTime", w_userlogin_obj.LoginTime);
-                cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
+            cmd.Parameters.AddWithValue("@LoginTime", w_userlogin_obj.LoginTime);
+            cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (sqlSet != "")
-                {
-                    sqlSet += ",LoginTime=@LoginTime";
-                }
-                else
-                {
-                    sqlSet += "LoginTime=@LoginTime";
-                }
+            if (sqlSet != "")
+            {
+                sqlSet += ",LoginTime=@LoginTime";
             }
-            DateTime _DateField_LastAccessTime=w_userlogin_obj.LastAccessTime;
-            if (1==1)
+            else
             {
-                cmd.Parameters.AddWithValue("@LastAccessTime", w_userlogin_obj.LastAccessTime);
-                cmd.Parameters["@LastAccessTime"].SqlDbType = SqlDbType.DateTime;
+                sqlSet += "LoginTime=@LoginTime";
+            }
+            cmd.Parameters.AddWithValue("@LastAccessTime", w_userlogin_obj.LastAccessTime);
+            cmd.Parameters["@LastAccessTime"].SqlDbType = SqlDbType.DateTime;
 
-                if (sqlSet != "")
-                {
-                    sqlSet += ",LastAccessTime=@LastAccessTime";
-                }
-                else
-                {
-                    sqlSet += "LastAccessTime=@LastAccessTime";
-                }
+            if (sqlSet != "")
+            {
+                sqlSet += ",LastAccessTime=@LastAccessTime";
+            }
+            else
+            {
+                sqlSet += "LastAccessTime=@LastAccessTime";
             }
             if (w_userlogin_obj.UserIP != null)
             {
@@ -657,13 +637,11 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 cmd.Parameters["@UserGUID"].SqlDbType = SqlDbType.UniqueIdentifier;
 
             }
-            DateTime _DateField_LoginTime=w_userlogin_obj.LoginTime;
             if (w_userlogin_obj.LoginTime >  Convert.ToDateTime("1753-01-02"))
             {
                 cmd.Parameters.AddWithValue("@LoginTime", w_userlogin_obj.LoginTime);
                 cmd.Parameters["@LoginTime"].SqlDbType = SqlDbType.DateTime;
             }
-            DateTime _DateField_LastAccessTime=w_userlogin_obj.LastAccessTime;
             if (w_userlogin_obj.LastAccessTime >  Convert.ToDateTime("1753-01-02"))
             {
                 cmd.Parameters.AddWithValue("@LastAccessTime", w_userlogin_obj.LastAccessTime);
