@@ -306,16 +306,16 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 {
                     strSql+="IsPay=@IsPay";
                 }
-                cmd.Parameters.AddWithValue("@PayDateTime",orderpay_log_obj.PayDateTime);
+                    cmd.Parameters.AddWithValue("@PayDateTime",orderpay_log_obj.PayDateTime);
 			cmd.Parameters["@PayDateTime"].SqlDbType=SqlDbType.DateTime;
 			if (strSql!="")
-            {
+                {
 				strSql+=",PayDateTime=@PayDateTime";
-            }
+                }
 			else
-            {
-                strSql+="PayDateTime=@PayDateTime";
-            }
+                {
+                    strSql+="PayDateTime=@PayDateTime";
+                }
 
             cmd.CommandText = "Update OrderPay_Log Set " + strSql + " Where " + strWhere;
 
@@ -375,16 +375,16 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 {
                     strSql+="IsPay=@IsPay";
                 }
-                cmd.Parameters.AddWithValue("@PayDateTime",orderpay_log_obj.PayDateTime);
+                    cmd.Parameters.AddWithValue("@PayDateTime",orderpay_log_obj.PayDateTime);
 			cmd.Parameters["@PayDateTime"].SqlDbType=SqlDbType.DateTime;
 			if (strSql!="")
-            {
+                {
 				strSql+=",PayDateTime=@PayDateTime";
-            }
+                }
 			else
-            {
-                strSql+="PayDateTime=@PayDateTime";
-            }
+                {
+                    strSql+="PayDateTime=@PayDateTime";
+                }
 
             if (isRowlock)
             {
