@@ -239,7 +239,7 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
         /// <returns>返回DataTable</returns>
         public static DataTable Select(int uid, string guid)
         {
-            string sqlWhere = " UserID = " + uid + " and UserGUID = '" + (guid ?? "").Replace("'", "''") + "'";
+            string sqlWhere = " UserID = " + uid + " and UserGUID = @UserGUID";
 
             DataTable Dt = new DataTable();
 
@@ -249,7 +249,10 @@ namespace Selnotec.login.DatasInfo.DataLayer.DBOper
                 sql = sql + " WHERE " + sqlWhere;
             }
 
-            Dt = new Selnotec.PMethod.Sql.SqlConn().sqlExecute(sql);
+            SqlCommand cmd = new SqlCommand(sql);
+            cmd.Parameters.AddWithValue("@UserGUID", guid ?? "");
+            cmd.Parameters["@UserGUID"].SqlDbType = SqlDbType.NVarChar;
+            Dt = new Selnotec.PMethod.Sql.SqlConn().sqlExecute(cmd);
 
             return Dt;
         }
